@@ -72,12 +72,12 @@ public class SdkForAndroid : SdkBase {
 
     public override void sendEvent(string eventMsg) {
         Debug.Log("norroro SdkForAndroid sendEvent()");
-        Call("sendEvent");
+        Call("sendEvent", eventMsg);
     }
 
     public override void payPlatform(string orderID, string pName, string param, int money, int flag) {
         Debug.Log("norroro SdkForAndroid payPlatform()");
-        Call("payPlatform");
+        Call("payPlatform", orderID, pName, param, money, flag);
     }
 
     public override void login() {
