@@ -6,9 +6,9 @@ public class TimeManager : MonoBehaviour {
 
     public static TimeManager instance;
 
-    string dateTimeDataPlayerPreabsKey = "DATETIMEDATA";
-    string isShowADButtonPlayerPrefabsKey = "ISSHOWADBUTTON";
-    string adGetNumberPlayerPrefabsKey = "ADGETNUMBER";
+    string dateTimeDataPlayerPrefsKey = "DATETIMEDATA";
+    string isShowADButtonPlayerPrefsKey = "ISSHOWADBUTTON";
+    string adGetNumberPlayerPrefsKey = "ADGETNUMBER";
 
     private int dateTimeData;
     private int isShowADButton;
@@ -53,28 +53,28 @@ public class TimeManager : MonoBehaviour {
 
     #region 保存数据
     void SaveDateTimeData() {
-        PlayerPrefs.SetInt(this.dateTimeDataPlayerPreabsKey, dateTimeData);
+        PlayerPrefs.SetInt(this.dateTimeDataPlayerPrefsKey, dateTimeData);
     }
 
     void LoadDateTimeData() {
-        dateTimeData = PlayerPrefs.GetInt(dateTimeDataPlayerPreabsKey, 0);
+        dateTimeData = PlayerPrefs.GetInt(dateTimeDataPlayerPrefsKey, 0);
         SaveDateTimeData();
     }
 
     void LoadADButtonIsShow() {
-        isShowADButton = PlayerPrefs.GetInt(this.isShowADButtonPlayerPrefabsKey, 1);
+        isShowADButton = PlayerPrefs.GetInt(this.isShowADButtonPlayerPrefsKey, 1);
     }
 
     void SaveADButtonIsShow() {
-        PlayerPrefs.SetInt(this.isShowADButtonPlayerPrefabsKey, isShowADButton);
+        PlayerPrefs.SetInt(this.isShowADButtonPlayerPrefsKey, isShowADButton);
     }
 
     void LoadADGetNumber() {
-        adGetNumber = PlayerPrefs.GetInt(this.adGetNumberPlayerPrefabsKey, 2);
+        adGetNumber = PlayerPrefs.GetInt(this.adGetNumberPlayerPrefsKey, 2);
     }
 
     void SaveADGetNumber() {
-        PlayerPrefs.SetInt(this.adGetNumberPlayerPrefabsKey, adGetNumber);
+        PlayerPrefs.SetInt(this.adGetNumberPlayerPrefsKey, adGetNumber);
     }
     #endregion
 
